@@ -1,0 +1,56 @@
+#!/usr/bin/env python3
+"""Stand-in for the Wiegand card reader (a device that can't be had here), not part of the program.
+It opens a pty in raw mode, links its slave at a port name, and speaks the protocol in stubs/README.md:
+it answers the link probe, the format query and the set commands, holding the current format code.
+It prints one line when it is ready and removes its link when it ends (Ctrl+C or SIGTERM)."""
+import argparse, os, signal, sys, tty
+
+SET_CODES = {0x1A: 26, 0x20: 32, 0x84: 132, 0x22: 34, 0x28: 40, 0x38: 56, 0x40: 64}
+
+
+def reply(master, code):
+    os.write(master, bytes([0xAA, 0x55, code, (code + 0xAA) & 0xFF]))
+
+
+def main():
+    parser = argparse.ArgumentParser(description=__doc__)
+    parser.add_argument("--port", default="/dev/ttyUSB0", help="where to link the pty's slave")
+    parser.add_argument("--format", type=int, default=26, help="format code at start: 26 32 132 34 40 56 64")
+    args = parser.parse_args()
+
+    master, slave = os.openpty()
+    tty.setraw(slave)
+    if os.path.lexists(args.port):
+        os.remove(args.port)
+    os.symlink(os.ttyname(slave), args.port)
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+    code = args.format
+    buf = b""
+    try:
+        print("reader ready on %s, format %d" % (args.port, code), flush=True)
+        while True:
+            buf += os.read(master, 256)
+            while len(buf) >= 4:
+                if buf[0] != 0x55 or buf[1] != 0x55:
+                    buf = buf[1:]
+                elif buf[2] == 0x02:
+                    if len(buf) < 5:
+                        break
+                    buf = buf[5:]
+                    reply(master, 0x02)
+                else:
+                    command, check, buf = buf[2], buf[3], buf[4:]
+                    if check != (command + 0xAA) & 0xFF:
+                        continue
+                    if command in SET_CODES:
+                        code = SET_CODES[command]
+                    if command == 0x00 or command in SET_CODES:
+                        reply(master, code)
+    except KeyboardInterrupt:
+        pass
+    finally:
+        os.remove(args.port)
+
+
+if __name__ == "__main__":
+    main()

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WiegandSetting.Tests
+{
+    /// <summary>
+    /// Starts and stops the reader's stand-in (stubs/reader.py) on a port name.
+    /// </summary>
+    static class Reader
+    {
+        public static readonly String strRoot = FindRoot();
+
+        static String FindRoot()
+        {
+            String dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "reader.py")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        public static Process Start(String strPort, params String[] args)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "reader.py") + "\" --port " + strPort + " " + String.Join(" ", args));
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            Process p = Process.Start(psi);
+            Assert.StartsWith("reader ready", p.StandardOutput.ReadLine());
+            return p;
+        }
+
+        /// <summary>
+        /// SIGTERM, so the stand-in removes its port link.
+        /// </summary>
+        public static void Stop(Process p)
+        {
+            if (p == null || p.HasExited)
+                return;
+            Process.Start("kill", p.Id.ToString()).WaitForExit();
+            p.WaitForExit();
+        }
+    }
+
+    /// <summary>
+    /// Drives frmMain as the program does: Show() runs MainForm_Load; private members by reflection.
+    /// </summary>
+    static class Ui
+    {
+        static Ui()
+        {
+            String strConfig = Path.Combine(Path.GetTempPath(), "wiegand-tests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(strConfig);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", strConfig);
+        }
+
+        public static frmMain Show()
+        {
+            frmMain form = new frmMain();
+            form.Show();
+            // the tests call timer1_Tick themselves
+            Get<Timer>(form, "timer1").Enabled = false;
+            return form;
+        }
+
+        public static void Close(Form form)
+        {
+            form.Close();
+            form.Dispose();
+        }
+
+        public static T Get<T>(Object o, String strName)
+        {
+            return (T)o.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static void Call(Object o, String strName)
+        {
+            o.GetType().GetMethod(strName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new Object[] { o, EventArgs.Empty });
+        }
+
+        public static String Res(String strKey, String strCulture = "en")
+        {
+            return new ComponentResourceManager(typeof(frmMain)).GetString(strKey, CultureInfo.GetCultureInfo(strCulture));
+        }
+
+        /// <summary>
+        /// Runs act while a timer hands every other open form (a message box, a dialog) to handle,
+        /// then closes it. Returns "caption|message" of each, the message being empty for a dialog.
+        /// </summary>
+        public static List<String> Dialogs(Form main, Action act, Action<Form> handle = null)
+        {
+            List<String> seen = new List<String>();
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    seen.Add(f.Text + "|" + (text == null ? "" : text.GetValue(f)));
+                    if (handle != null)
+                        handle(f);
+                    if (!f.IsDisposed && f.Visible)
+                        f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return seen;
+        }
+    }
+}
