@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
 """Stand-in for the Wiegand card reader (a device that can't be had here), not part of the program.
 It opens a pty in raw mode, links its slave at a port name, and speaks the protocol in stubs/README.md:
-it answers the link probe, the format query and the set commands, holding the current format code.
+it answers the link probe, the format query and the set commands, holding the current format code,
+and prints a line for each set command.
 It prints one line when it is ready and removes its link when it ends (Ctrl+C or SIGTERM)."""
 import argparse, os, signal, sys, tty
 
@@ -16,6 +17,7 @@ def main():
     parser = argparse.ArgumentParser(description=__doc__)
     parser.add_argument("--port", default="/dev/ttyUSB0", help="where to link the pty's slave")
     parser.add_argument("--format", type=int, default=26, help="format code at start: 26 32 132 34 40 56 64")
+    parser.add_argument("--accept", default="26,32,132,34,40,56,64", help="the format codes it takes")
     args = parser.parse_args()
 
     master, slave = os.openpty()
@@ -43,7 +45,9 @@ def main():
                     if check != (command + 0xAA) & 0xFF:
                         continue
                     if command in SET_CODES:
-                        code = SET_CODES[command]
+                        if str(SET_CODES[command]) in args.accept.split(","):
+                            code = SET_CODES[command]
+                        print("set 55 55 %02X %02X: format %d" % (command, check, code), flush=True)
                     if command == 0x00 or command in SET_CODES:
                         reply(master, code)
     except KeyboardInterrupt:

@@ -1,7 +1,9 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,7 +14,7 @@ namespace WiegandSetting.Tests
         [Fact]
         public void StartFindsTheReaderAndShowsItsFormat()
         {
-            Process reader = Reader.Start("/dev/ttyUSB0", "--format", "34");
+            Reader reader = new Reader("/dev/ttyUSB0", "--format", "34");
             frmMain form = null;
             try
             {
@@ -26,7 +28,7 @@ namespace WiegandSetting.Tests
             {
                 if (form != null)
                     Ui.Close(form);
-                Reader.Stop(reader);
+                reader.Stop();
             }
         }
 
@@ -72,6 +74,74 @@ namespace WiegandSetting.Tests
             {
                 Ui.Close(form);
             }
+        }
+
+        [Fact]
+        public void PollFollowsTheReaderAndItsPort()
+        {
+            Reader reader = new Reader("/dev/ttyUSB0", "--format", "34");
+            frmMain form = Ui.Show();
+            try
+            {
+                ToolStripMenuItem MenuCOM = Ui.Get<ToolStripMenuItem>(form, "MenuCOM");
+                reader.Stop();
+                Ui.Call(form, "timer1_Tick");
+                Assert.Equal(Ui.Res("msgOffline"), Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
+                Assert.False(Ui.Get<Button>(form, "btnApply").Enabled);
+                Assert.DoesNotContain("/dev/ttyUSB0", MenuCOM.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+
+                reader = new Reader("/dev/ttyUSB0", "--format", "40");
+                Ui.Call(form, "timer1_Tick");
+                Assert.Equal(Ui.Res("msgOnline"), Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
+                Assert.Equal(Ui.Res("msgCurrent") + " Wiegand 40", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel2").Text);
+                Assert.Contains("/dev/ttyUSB0", MenuCOM.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+            finally
+            {
+                Ui.Close(form);
+                reader.Stop();
+            }
+        }
+
+        [Fact]
+        public void ComPortMenuSwitchesReader()
+        {
+            Reader reader0 = new Reader("/dev/ttyUSB0", "--format", "26");
+            Reader reader1 = new Reader("/dev/ttyUSB1", "--format", "40");
+            frmMain form = Ui.Show();
+            try
+            {
+                Dictionary<String, String> formats = new Dictionary<String, String> { { "/dev/ttyUSB0", " Wiegand 26" }, { "/dev/ttyUSB1", " Wiegand 40" } };
+                ToolStripMenuItem[] items = Ui.Get<ToolStripMenuItem>(form, "MenuCOM").DropDownItems.Cast<ToolStripMenuItem>().ToArray();
+                ToolStripMenuItem other = items.Single(i => formats.ContainsKey(i.Text) && !i.Checked);
+                other.PerformClick();
+                Assert.Equal(new[] { other }, items.Where(i => i.Checked));
+                Assert.Equal(Ui.Res("msgCurrent") + formats[other.Text], Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel2").Text);
+            }
+            finally
+            {
+                Ui.Close(form);
+                reader0.Stop();
+                reader1.Stop();
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheProgram()
+        {
+            // as Program runs it; Application.Exit leaves its quit on this thread alone
+            Boolean bClosed = false;
+            Thread thread = new Thread(() =>
+            {
+                frmMain form = new frmMain();
+                form.Shown += (s, e) => Ui.Get<ToolStripMenuItem>(form, "MenuExit").PerformClick();
+                Application.Run(form);
+                bClosed = form.IsDisposed;
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(thread.Join(30000));
+            Assert.True(bClosed);
         }
     }
 }

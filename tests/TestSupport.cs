@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,11 +15,13 @@ using Xunit;
 namespace WiegandSetting.Tests
 {
     /// <summary>
-    /// Starts and stops the reader's stand-in (stubs/reader.py) on a port name.
+    /// The reader's stand-in (stubs/reader.py) on a port name, with the lines it has printed.
     /// </summary>
-    static class Reader
+    class Reader
     {
         public static readonly String strRoot = FindRoot();
+        public readonly List<String> lines = new List<String>();
+        private Process process;
 
         static String FindRoot()
         {
@@ -28,25 +31,37 @@ namespace WiegandSetting.Tests
             return dir;
         }
 
-        public static Process Start(String strPort, params String[] args)
+        public Reader(String strPort, params String[] args)
         {
             ProcessStartInfo psi = new ProcessStartInfo("python3", "\"" + Path.Combine(strRoot, "stubs", "reader.py") + "\" --port " + strPort + " " + String.Join(" ", args));
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
-            Process p = Process.Start(psi);
-            Assert.StartsWith("reader ready", p.StandardOutput.ReadLine());
-            return p;
+            process = Process.Start(psi);
+            process.OutputDataReceived += (s, e) =>
+            {
+                lock (lines)
+                    if (e.Data != null)
+                        lines.Add(e.Data);
+            };
+            process.BeginOutputReadLine();
+            Assert.True(SpinWait.SpinUntil(() => Printed("reader ready"), 5000));
+        }
+
+        public Boolean Printed(String strStart)
+        {
+            lock (lines)
+                return lines.Any(l => l.StartsWith(strStart));
         }
 
         /// <summary>
         /// SIGTERM, so the stand-in removes its port link.
         /// </summary>
-        public static void Stop(Process p)
+        public void Stop()
         {
-            if (p == null || p.HasExited)
+            if (process.HasExited)
                 return;
-            Process.Start("kill", p.Id.ToString()).WaitForExit();
-            p.WaitForExit();
+            Process.Start("kill", process.Id.ToString()).WaitForExit();
+            process.WaitForExit();
         }
     }
 
@@ -67,7 +82,7 @@ namespace WiegandSetting.Tests
             frmMain form = new frmMain();
             form.Show();
             // the tests call timer1_Tick themselves
-            Get<Timer>(form, "timer1").Enabled = false;
+            Get<System.Windows.Forms.Timer>(form, "timer1").Enabled = false;
             return form;
         }
 
@@ -99,7 +114,7 @@ namespace WiegandSetting.Tests
         public static List<String> Dialogs(Form main, Action act, Action<Form> handle = null)
         {
             List<String> seen = new List<String>();
-            Timer timer = new Timer();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
             timer.Tick += (s, e) =>
             {
