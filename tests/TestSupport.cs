@@ -70,11 +70,15 @@ namespace WiegandSetting.Tests
     /// </summary>
     static class Ui
     {
+        public static readonly String strConfigFile;
+
         static Ui()
         {
-            String strConfig = Path.Combine(Path.GetTempPath(), "wiegand-tests-" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(strConfig);
+            String strConfig = Path.Combine(Path.GetTempPath(), "wiegand-tests");
+            if (Directory.Exists(strConfig))
+                Directory.Delete(strConfig, true);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", strConfig);
+            strConfigFile = Path.Combine(strConfig, "WiegandSetting", "WiegandSetting", "Config.ini");
         }
 
         public static frmMain Show()
