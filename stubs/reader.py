@@ -2,7 +2,8 @@
 """Stand-in for the Wiegand card reader (a device that can't be had here), not part of the program.
 It opens a pty in raw mode, links its slave at a port name, and speaks the protocol in stubs/README.md:
 it answers the link probe, the format query and the set commands, holding the current format code,
-and prints a line for each set command.
+and prints a line for each set command. Its boot loader takes a firmware image in blocks, keeps it in
+the file --firmware names and prints its size; a refused block drops the image and ends the transfer.
 It prints one line when it is ready and removes its link when it ends (Ctrl+C or SIGTERM)."""
 import argparse, os, signal, sys, tty
 
@@ -18,6 +19,8 @@ def main():
     parser.add_argument("--port", default="/dev/ttyUSB0", help="where to link the pty's slave")
     parser.add_argument("--format", type=int, default=26, help="format code at start: 26 32 132 34 40 56 64")
     parser.add_argument("--accept", default="26,32,132,34,40,56,64", help="the format codes it takes")
+    parser.add_argument("--firmware", default="firmware.bin", help="where to keep a firmware image")
+    parser.add_argument("--refuse-block", type=int, default=0, help="answer this block (1 is the first) with 55")
     args = parser.parse_args()
 
     master, slave = os.openpty()
@@ -28,11 +31,38 @@ def main():
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     code = args.format
     buf = b""
+    image = None  # the firmware image while the boot loader takes one
     try:
         print("reader ready on %s, format %d" % (args.port, code), flush=True)
         while True:
             buf += os.read(master, 256)
-            while len(buf) >= 4:
+            while True:
+                if image is not None:
+                    if not buf:
+                        break
+                    n = buf[0]
+                    if n == 0:
+                        buf = buf[1:]
+                        with open(args.firmware, "wb") as f:
+                            f.write(image)
+                        os.write(master, b"\xAA")
+                        print("firmware kept: %d bytes in %s" % (len(image), args.firmware), flush=True)
+                        image = None
+                        continue
+                    if len(buf) < n + 2:
+                        break
+                    data, check, buf = buf[1:n + 1], buf[n + 1], buf[n + 2:]
+                    blocks += 1
+                    if check != (sum(data) + 0xAA) & 0xFF or blocks == args.refuse_block:
+                        os.write(master, b"\x55")
+                        print("firmware block %d refused" % blocks, flush=True)
+                        image = None
+                    else:
+                        image += data
+                        os.write(master, b"\xAA")
+                    continue
+                if len(buf) < 4:
+                    break
                 if buf[0] != 0x55 or buf[1] != 0x55:
                     buf = buf[1:]
                 elif buf[2] == 0x02:
@@ -50,6 +80,10 @@ def main():
                         print("set 55 55 %02X %02X: format %d" % (command, check, code), flush=True)
                     if command == 0x00 or command in SET_CODES:
                         reply(master, code)
+                    if command == 0xF0:
+                        reply(master, 0xF0)
+                        print("boot loader entered", flush=True)
+                        image, blocks = bytearray(), 0
     except KeyboardInterrupt:
         pass
     finally:

@@ -112,23 +112,38 @@ namespace WiegandSetting.Tests
         }
 
         /// <summary>
-        /// Runs act while a timer hands every other open form (a message box, a dialog) to handle,
-        /// then closes it. Returns "caption|message" of each, the message being empty for a dialog.
+        /// Runs act while a timer closes each message box that opens, and hands each other form (a
+        /// dialog) once to handle, closing it on a later tick. Returns "caption|message" of each, the
+        /// message being empty for a dialog.
         /// </summary>
         public static List<String> Dialogs(Form main, Action act, Action<Form> handle = null)
         {
             List<String> seen = new List<String>();
+            List<Form> handled = new List<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+                Form[] open = Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray();
+                foreach (Form f in open)
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    seen.Add(f.Text + "|" + (text == null ? "" : text.GetValue(f)));
-                    if (handle != null)
+                    if (text != null)
+                    {
+                        seen.Add(f.Text + "|" + text.GetValue(f));
+                        f.Close();
+                        return;
+                    }
+                }
+                foreach (Form f in open)
+                {
+                    if (handle != null && !handled.Contains(f))
+                    {
+                        handled.Add(f);
+                        seen.Add(f.Text + "|");
                         handle(f);
-                    if (!f.IsDisposed && f.Visible)
+                    }
+                    else
                         f.Close();
                 }
             };
