@@ -18,7 +18,8 @@ def main():
     parser = argparse.ArgumentParser(description=__doc__)
     parser.add_argument("--port", default="/dev/ttyUSB0", help="where to link the pty's slave")
     parser.add_argument("--format", type=int, default=26, help="format code at start: 26 32 132 34 40 56 64")
-    parser.add_argument("--accept", default="26,32,132,34,40,56,64", help="the format codes it takes")
+    parser.add_argument("--accept", default="26,32,132,34,40,56,64", help="the format codes it takes",
+                        type=lambda codes: {int(c) for c in codes.split(",")})
     parser.add_argument("--firmware", default="firmware.bin", help="where to keep a firmware image")
     parser.add_argument("--refuse-block", type=int, default=0, help="answer this block (1 is the first) with 55")
     args = parser.parse_args()
@@ -75,7 +76,7 @@ def main():
                     if check != (command + 0xAA) & 0xFF:
                         continue
                     if command in SET_CODES:
-                        if str(SET_CODES[command]) in args.accept.split(","):
+                        if SET_CODES[command] in args.accept:
                             code = SET_CODES[command]
                         print("set 55 55 %02X %02X: format %d" % (command, check, code), flush=True)
                     if command == 0x00 or command in SET_CODES:
