@@ -278,7 +278,7 @@ namespace WiegandSetting
                         MessageBox.Show(resources.GetString("msgSetFail"), resources.GetString("msgError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // On a mismatch, the combo is moved back to the format the reader actually
                         // reports, so the UI does not show an unapplied choice. An unknown code
-                        // leaves the selection and text as selected.
+                        // leaves the selection as selected and clears the current format.
                         switch (snr)
                         {
                             case 26:
@@ -310,6 +310,7 @@ namespace WiegandSetting
                                 str = resources.GetString("W64");
                                 break;
                             default:
+                                str = "";
                                 break;
                         }
                         currentWiegand = str;
@@ -390,11 +391,13 @@ namespace WiegandSetting
 
         /// <summary>
         /// Probes every port with the query frame and takes the first one whose reply starts with
-        /// 0xAA. Returns 0 on a hit and 1 if no port answers, including when there are no ports.
+        /// 0xAA, checking it in the COM menu. Returns 0 on a hit and 1 if no port answers, including
+        /// when there are no ports; the port InitComMenu chose then stays in use.
         /// </summary>
         private int GetInitialValue()
         {
             String[] portList = SerialPort.GetPortNames();
+            String strPortName = comport.PortName;
 
             for (int i = 0; i < portList.Length; i++)
             {
@@ -412,7 +415,8 @@ namespace WiegandSetting
                     // ReadTimeout (500 ms) and throws if nothing arrives; the catch skips that
                     // port.
                     Thread.Sleep(100); //wait some time
-                    comport.Read(RxData, 0, 4);
+                    for (int iRead = 0; iRead < 4; )
+                        iRead += comport.Read(RxData, iRead, 4 - iRead);
                     if (RxData[0] == 0xAA)
                     {
                         if (RxData[2] == 26)
@@ -449,6 +453,8 @@ namespace WiegandSetting
 
                         btnApply.Enabled = false;
                         comboBox1.Text = portList[i];
+                        for (int j = 0; j < MenuCOM.DropDownItems.Count; j++)
+                            ((ToolStripMenuItem)(MenuCOM.DropDownItems[j])).Checked = (MenuCOM.DropDownItems[j].Text == portList[i]);
                         comport.Close();
                         return 0;
                     }
@@ -459,6 +465,9 @@ namespace WiegandSetting
                         comport.Close();
                 }
             }
+            if (comport.IsOpen)
+                comport.Close();
+            comport.PortName = strPortName;
             return 1;
         }
 
@@ -471,7 +480,8 @@ namespace WiegandSetting
             try
             {
                 Thread.Sleep(100);
-                comport.Read(RxData, 0, 4);
+                for (int iRead = 0; iRead < 4; )
+                    iRead += comport.Read(RxData, iRead, 4 - iRead);
                 if (RxData[0] == 0xAA)
                 {
                     comport.Close();
@@ -709,13 +719,15 @@ namespace WiegandSetting
                         return true;
                     }
                     comport.Close();
+                    bConnectionStatus = false;
+                    toolStripStatusLabel1.Text = resources.GetString("msgOffline");
+                    toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
+                    toolStripStatusLabel2.Text = "";
                     return false;
                 }
             }
             catch
             {
-                // Only an exception marks the link offline; a silent port returns false without
-                // touching the labels.
                 bConnectionStatus = false;
                 if (comport.IsOpen)
                     comport.Close();

@@ -67,7 +67,8 @@ namespace WiegandSetting
                 frmMain.comport.Open();
                 frmMain.comport.Write(TxBoot, 0, 4);
                 Thread.Sleep(100);
-                frmMain.comport.Read(RxData, 0, 4);
+                for (int iRead = 0; iRead < 4; )
+                    iRead += frmMain.comport.Read(RxData, iRead, 4 - iRead);
                 if (RxData[0] != 0xAA || RxData[2] != 0xF0)
                     return "msgNoAnswer";
                 frmMain.comport.BaudRate = 115200;

@@ -4,6 +4,7 @@ It opens a pty in raw mode, links its slave at a port name, and speaks the proto
 it answers the link probe, the format query and the set commands, holding the current format code,
 and prints a line for each set command. Its boot loader takes a firmware image in blocks, keeps it in
 the file --firmware names and prints its size; a refused block drops the image and ends the transfer.
+With --echo it is another device instead, which sends back every byte.
 It prints one line when it is ready and removes its link when it ends (Ctrl+C or SIGTERM)."""
 import argparse, os, signal, sys, tty
 
@@ -21,6 +22,7 @@ def main():
     parser.add_argument("--accept", default="26,32,132,34,40,56,64", help="the format codes it takes",
                         type=lambda codes: {int(c) for c in codes.split(",")})
     parser.add_argument("--firmware", default="firmware.bin", help="where to keep a firmware image")
+    parser.add_argument("--echo", action="store_true", help="be another device on the port, which sends back what it gets")
     parser.add_argument("--refuse-block", type=int, default=0, help="answer this block (1 is the first) with 55")
     args = parser.parse_args()
 
@@ -37,6 +39,9 @@ def main():
         print("reader ready on %s, format %d" % (args.port, code), flush=True)
         while True:
             buf += os.read(master, 256)
+            if args.echo:
+                os.write(master, buf)
+                buf = b""
             while True:
                 if image is not None:
                     if not buf:

@@ -33,6 +33,36 @@ namespace WiegandSetting.Tests
         }
 
         [Fact]
+        public void StartPollsThePortTheMenuChecks()
+        {
+            // another device that answers the link probe, listed before the reader (newest first)
+            Reader reader = new Reader("/dev/ttyUSB1", "--format", "40");
+            Reader echo = new Reader("/dev/ttyUSB0", "--echo");
+            frmMain form = Ui.Show();
+            try
+            {
+                ToolStripMenuItem MenuCOM = Ui.Get<ToolStripMenuItem>(form, "MenuCOM");
+                Assert.Equal(new[] { "/dev/ttyUSB1" }, MenuCOM.DropDownItems.Cast<ToolStripMenuItem>().Where(i => i.Checked).Select(i => i.Text));
+                Ui.Close(form);
+                reader.Stop();
+
+                // no reader at start: the checked port is polled, and the reader is found there
+                form = Ui.Show();
+                Assert.Equal(new[] { "/dev/ttyUSB0" }, Ui.Get<ToolStripMenuItem>(form, "MenuCOM").DropDownItems.Cast<ToolStripMenuItem>().Where(i => i.Checked).Select(i => i.Text));
+                echo.Stop();
+                reader = new Reader("/dev/ttyUSB0", "--format", "34");
+                Ui.Call(form, "timer1_Tick");
+                Assert.Equal(Ui.Res("msgCurrent") + " Wiegand 34", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel2").Text);
+            }
+            finally
+            {
+                Ui.Close(form);
+                reader.Stop();
+                echo.Stop();
+            }
+        }
+
+        [Fact]
         public void StartWithoutReaderShowsOffline()
         {
             frmMain form = Ui.Show();
