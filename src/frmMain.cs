@@ -204,57 +204,57 @@ namespace WiegandSetting
         private void GetWiegandResult(Boolean bSet)
         {
             String str = "";
-            Byte snr = 0;
-            Byte tmp1 = 0;
-            #region set tmp1
+            Byte replyCode = 0;
+            Byte selectedCode = 0;
+            #region set selectedCode
             // Each combo index maps to the format code the reader reports back: 0→26, 1→32, 2→132,
             // 3→34, 4→40, 5→56, 6→64. The order must match the items added in SetLanguage and the
             // frames sent in btnApply_Click.
             if (cbbWiegand.SelectedIndex == 0)
             {
-                tmp1 = 26;
+                selectedCode = 26;
                 str = resources.GetString("W26");
             }
             if (cbbWiegand.SelectedIndex == 1)
             {
-                tmp1 = 32;
+                selectedCode = 32;
                 str = resources.GetString("W32");
             }
             if (cbbWiegand.SelectedIndex == 2)
             {
-                tmp1 = 132;
+                selectedCode = 132;
                 str = resources.GetString("W32R");
             }
             if (cbbWiegand.SelectedIndex == 3)
             {
-                tmp1 = 34;
+                selectedCode = 34;
                 str = resources.GetString("W34");
             }
             if (cbbWiegand.SelectedIndex == 4)
             {
-                tmp1 = 40;
+                selectedCode = 40;
                 str = resources.GetString("W40");
             }
             if (cbbWiegand.SelectedIndex == 5)
             {
-                tmp1 = 56;
+                selectedCode = 56;
                 str = resources.GetString("W56");
             }
             if (cbbWiegand.SelectedIndex == 6)
             {
-                tmp1 = 64;
+                selectedCode = 64;
                 str = resources.GetString("W64");
             }
             #endregion
             // CheckWiegand only reads; the caller must already have written a frame to the open
             // port. It closes the port on a valid reply.
-            snr = CheckWiegand();
+            replyCode = CheckWiegand();
             if (bSet)
             {
                 #region badge out format setting
                 // Success means the reader now reports the code for the selected index. For
                 // example, selecting index 3 and reading back 34.
-                if (snr == tmp1)
+                if (replyCode == selectedCode)
                 {
                     // rigth
                     currentWiegand = str;
@@ -265,7 +265,7 @@ namespace WiegandSetting
                 {
                     // 255 comes only from CheckWiegand's catch, so here the read itself failed
                     // rather than the reader refusing the format.
-                    if (snr == 255)
+                    if (replyCode == 255)
                     {
                         // wrong
                         toolStripStatusLabel2.Text = "";
@@ -279,7 +279,7 @@ namespace WiegandSetting
                         // On a mismatch, the combo is moved back to the format the reader actually
                         // reports, so the UI does not show an unapplied choice. An unknown code
                         // leaves the selection as selected and clears the current format.
-                        switch (snr)
+                        switch (replyCode)
                         {
                             case 26:
                                 cbbWiegand.SelectedIndex = 0;
@@ -323,7 +323,7 @@ namespace WiegandSetting
                 #region current wiegand format
                 // 0 means the first reply byte was not 0xAA, which is treated the same as a lost
                 // connection.
-                if (snr == 0)
+                if (replyCode == 0)
                 {
                     toolStripStatusLabel2.Text = "";
                     currentWiegand = "";
@@ -331,7 +331,7 @@ namespace WiegandSetting
                 }
                 else
                 {
-                    if (snr == 255)
+                    if (replyCode == 255)
                     {
                         // con fail
                         toolStripStatusLabel2.Text = "";
@@ -340,7 +340,7 @@ namespace WiegandSetting
                     }
                     else
                     {
-                        switch (snr)
+                        switch (replyCode)
                         {
                             case 26:
                                 // The selection is only moved during start-up, so a periodic
