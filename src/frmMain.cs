@@ -65,12 +65,10 @@ namespace WiegandSetting
         Byte[] TxW56R = new byte[4] { 0x55, 0x55, 0x38, 0xE2 };
         Byte[] TxW64R = new byte[4] { 0x55, 0x55, 0x40, 0xEA };
         Byte[] TxChk = new byte[4] { 0x55, 0x55, 0x00, 0xAA };
-        Byte[] TxData = new byte[4];
         Byte[] RxData = new byte[4];
 
         Boolean bInit = true;
         String currentWiegand = "";
-        Int32 cycle = 0;
 
         public frmMain()
         {
@@ -299,7 +297,7 @@ namespace WiegandSetting
                                 break;
                             case 40:
                                 cbbWiegand.SelectedIndex = 4;
-                                str = resources.GetString("W40"); ;
+                                str = resources.GetString("W40");
                                 break;
                             case 56:
                                 cbbWiegand.SelectedIndex = 5;
@@ -686,9 +684,7 @@ namespace WiegandSetting
             // This local 5-byte probe shadows the 4-byte TxChk field, which is the format query
             // frame.
             Byte[] TxChk = new byte[5] { 0x55, 0x55, 0x02, 0x80, 0x2c };
-            Byte[] RxChk = new byte[6];
             int delay = 100;
-            Boolean bResult = false;
             try
             {
                 if (!comport.IsOpen)
@@ -735,7 +731,7 @@ namespace WiegandSetting
                 toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
                 toolStripStatusLabel2.Text = "";
             }
-            return bResult;
+            return false;
         }
 
         /// <summary>
