@@ -31,7 +31,7 @@ namespace WiegandSetting
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.label1 = new System.Windows.Forms.Label();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.cbbCOMPort = new System.Windows.Forms.ComboBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuExit = new System.Windows.Forms.ToolStripMenuItem();
@@ -88,16 +88,16 @@ namespace WiegandSetting
             this.label1.TabIndex = 14;
             this.label1.Text = "Select COM Port";
             // 
-            // comboBox1
+            // cbbCOMPort
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.Font = new System.Drawing.Font("宋体", 9F);
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(21, 67);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(165, 20);
-            this.comboBox1.TabIndex = 12;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cbbCOMPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbbCOMPort.Font = new System.Drawing.Font("宋体", 9F);
+            this.cbbCOMPort.FormattingEnabled = true;
+            this.cbbCOMPort.Location = new System.Drawing.Point(21, 67);
+            this.cbbCOMPort.Name = "cbbCOMPort";
+            this.cbbCOMPort.Size = new System.Drawing.Size(165, 20);
+            this.cbbCOMPort.TabIndex = 12;
+            this.cbbCOMPort.SelectedIndexChanged += new System.EventHandler(this.cbbCOMPort_SelectedIndexChanged);
             // 
             // menuStrip1
             // 
@@ -128,7 +128,7 @@ namespace WiegandSetting
             this.MenuExit.Name = "MenuExit";
             this.MenuExit.Size = new System.Drawing.Size(92, 22);
             this.MenuExit.Text = "Exit";
-            this.MenuExit.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            this.MenuExit.Click += new System.EventHandler(this.MenuExit_Click);
             // 
             // MenuOption
             // 
@@ -398,7 +398,7 @@ namespace WiegandSetting
             this.MenuUpFW.Name = "MenuUpFW";
             this.MenuUpFW.Size = new System.Drawing.Size(109, 20);
             this.MenuUpFW.Text = "Update Firmware";
-            this.MenuUpFW.Click += new System.EventHandler(this.updateFirmwareToolStripMenuItem_Click);
+            this.MenuUpFW.Click += new System.EventHandler(this.MenuUpFW_Click);
             // 
             // MenuAbout
             // 
@@ -512,7 +512,7 @@ namespace WiegandSetting
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox cbbCOMPort;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuFile;
         private System.Windows.Forms.ToolStripMenuItem MenuExit;

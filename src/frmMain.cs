@@ -405,9 +405,9 @@ namespace WiegandSetting
                 {
                     comport.PortName = portList[i];
                     comport.Open();
-                    // The port is added to comboBox1 as soon as it opens, so ports that open but
+                    // The port is added to cbbCOMPort as soon as it opens, so ports that open but
                     // do not answer are listed too.
-                    comboBox1.Items.Add(portList[i]);
+                    cbbCOMPort.Items.Add(portList[i]);
                     comport.Write(TxChk, 0, 4);
                     // Gives the reader 100 ms to answer before the read. The read then waits up to
                     // ReadTimeout (500 ms) and throws if nothing arrives; the catch skips that
@@ -450,7 +450,7 @@ namespace WiegandSetting
                         currentWiegand = cbbWiegand.Text;
 
                         btnApply.Enabled = false;
-                        comboBox1.Text = portList[i];
+                        cbbCOMPort.Text = portList[i];
                         for (int j = 0; j < MenuCOM.DropDownItems.Count; j++)
                             ((ToolStripMenuItem)(MenuCOM.DropDownItems[j])).Checked = (MenuCOM.DropDownItems[j].Text == portList[i]);
                         comport.Close();
@@ -564,7 +564,7 @@ namespace WiegandSetting
             timer1.Enabled = true;
         }
 
-        private void updateFirmwareToolStripMenuItem_Click(object sender, EventArgs e)
+        private void MenuUpFW_Click(object sender, EventArgs e)
         {
             // Polling is paused while the firmware dialog runs, so the timer does not touch the
             // serial port meanwhile. The baud rate is then forced back to 9600, and any failure
@@ -580,7 +580,7 @@ namespace WiegandSetting
             timer1.Enabled = true;
         }
 
-        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        private void MenuExit_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -617,15 +617,15 @@ namespace WiegandSetting
             btnApply.Enabled = (cbbWiegand.Text != currentWiegand) && bConnectionStatus && (cbbWiegand.Text != "");
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbbCOMPort_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Ignored during start-up, because GetInitialValue fills and selects comboBox1 while
+            // Ignored during start-up, because GetInitialValue fills and selects cbbCOMPort while
             // it is probing ports itself.
             if (!bInit)
             {
                 if (comport != null && comport.IsOpen)
                     comport.Close();
-                comport.PortName = comboBox1.Text;
+                comport.PortName = cbbCOMPort.Text;
             }
         }
 
