@@ -22,7 +22,7 @@ namespace WiegandSetting
         clsIniFile ini = new clsIniFile("");
         /// <summary>
         /// Visibility flags for the language menu items, in the order of the tsmi array in
-        /// MainForm_Load. The two arrays must stay the same length and order.
+        /// frmMain_Load. The two arrays must stay the same length and order.
         /// </summary>
         Boolean[] bLanguageEnabled = new Boolean[]{true, //cn
                                                           true, //cn2
@@ -75,7 +75,7 @@ namespace WiegandSetting
             InitializeComponent();
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             bInit = true;
             String folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.CompanyName +"\\"+ Application.ProductName;

@@ -66,7 +66,7 @@ namespace WiegandSetting.Tests
     }
 
     /// <summary>
-    /// Drives frmMain as the program does: Show() runs MainForm_Load; private members by reflection.
+    /// Drives frmMain as the program does: Show() runs frmMain_Load; private members by reflection.
     /// </summary>
     static class Ui
     {
