@@ -715,22 +715,18 @@ namespace WiegandSetting
                         return true;
                     }
                     comport.Close();
-                    bConnectionStatus = false;
-                    toolStripStatusLabel1.Text = resources.GetString("msgOffline");
-                    toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
-                    toolStripStatusLabel2.Text = "";
-                    return false;
                 }
             }
             catch
             {
-                bConnectionStatus = false;
                 if (comport.IsOpen)
                     comport.Close();
-                toolStripStatusLabel1.Text = resources.GetString("msgOffline");
-                toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
-                toolStripStatusLabel2.Text = "";
             }
+            // A silent port and a failure alike leave the link offline.
+            bConnectionStatus = false;
+            toolStripStatusLabel1.Text = resources.GetString("msgOffline");
+            toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
+            toolStripStatusLabel2.Text = "";
             return false;
         }
 
